@@ -172,6 +172,7 @@ public class Menu : MonoBehaviour {
                 // and 0.661, so they leave gaps of about 0.1% of the width.
                 if (GUI.Button(new Rect(Screen.width * 0.661f, Screen.height * 0.71f, Screen.width * 0.3f, Screen.height * 0.2f), string.Empty, mySkin.customStyles[3]))
                 {
+                    StartCoroutine("Load");
                     Application.LoadLevel("LevelS");
                 }
                 // GUI.Button runs first, so the button is still drawn in the Windows editor, but a

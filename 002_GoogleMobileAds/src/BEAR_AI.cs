@@ -67,13 +67,13 @@ public class BEAR_AI : MonoBehaviour {
 										this.transform.LookAt (new Vector3 (targetPlayer.x, this.transform.position.y, targetPlayer.z));
 			
 										this.transform.position = Vector3.MoveTowards (this.transform.position, new Vector3 (targetPlayer.x, this.transform.position.y, targetPlayer.z), RunSpeed * Time.deltaTime);
-								} else if (BearStage == 3 && dead) {
-										animation.CrossFade ("2LegsDeath", 0.02f); 
-										Destroy (this.gameObject, 2.0f);
 								}
 						} else {
 								animation.CrossFade ("2LegsRoar", 1f);
 						}
+				} else if (BearStage == 3 && dead) {
+										animation.CrossFade ("2LegsDeath", 0.02f); 
+										Destroy (this.gameObject, 2.0f);
 				}
 	}
 }

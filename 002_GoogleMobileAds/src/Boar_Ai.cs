@@ -133,9 +133,9 @@ public class Boar_Ai : MonoBehaviour {
 										Destroy (this.gameObject, 2.1f);
 								}
 				
-						} else if (distt < 3.2) {//checks if boar close to targetplayer or not 
-								animation.CrossFade ("attack2", 1.0f);//if boar is close to targetplayer, attack the player 
 						}
+				} else if (distt < 3.2) {//checks if boar close to targetplayer or not 
+								animation.CrossFade ("attack2", 1.0f);//if boar is close to targetplayer, attack the player 
 				}
 		
 	}

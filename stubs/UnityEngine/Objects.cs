@@ -75,6 +75,10 @@ namespace UnityEngine {
 			return components.OfType<T> ().FirstOrDefault ();
 		}
 
+		public T[] GetComponents<T> () where T : Component {
+			return components.OfType<T> ().ToArray ();
+		}
+
 		public GameObject gameObject { get { return this; } }
 		public bool activeInHierarchy { get { return active && !destroyed; } }
 		public Animation animation { get { return GetComponent<Animation> (); } }
