@@ -58,7 +58,7 @@ public static class Scenes {
 			Point_2 = Make ("Point_2", "Point_2", 1030, 0, 1000, new Collider { radius = 1 }),
 			Point_3 = Make ("Point_3", "Point_3", 1015, 0, 1025, new Collider { radius = 1 })
 		};
-		Make ("stag_movement", "Stag", 1000, 0, 1000, walker, new Animation (), new Collider (), new Rigidbody ());
+		Make ("stag_movement", "Stag", 1005, 0, 995, walker, new Animation (), new Collider (), new Rigidbody ());
 		Make ("RABBIT", "Untagged", 1200, 0, 1200, new RABBIT (), new Animation ());
 		Make ("Elephant", "Untagged", 800, 0, 1000, new elephant_movmnt { target = Make ("ElephantTarget", "Untagged", 830, 0, 1000) }, new Animation ());
 		Make ("gameover", "Untagged", 0, 0, 0, new gameover ());

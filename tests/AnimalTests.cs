@@ -1,0 +1,184 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// Jobs 14 to 18: the animals.
+public class AnimalTests : Play {
+
+	static GameObject Animal (string name, int nth = 0) {
+		return Engine.Active ().Where (o => o.name == name).ElementAt (nth);
+	}
+
+	static string Playing (GameObject animal) {
+		return animal.animation.playing;
+	}
+
+	static bool GameOver () {
+		return Script<LevelCompeletedOrGameOver> ().GameOver;
+	}
+
+	// The legs that a waypoint walker takes, second by second.
+	static List<string> Legs (string walker, float seconds, params string[] flags) {
+		MonoBehaviour script = Animal (walker).GetComponents<MonoBehaviour> ().Single ();
+		List<string> legs = new List<string> ();
+		for (int i = 0; i < seconds; i++) {
+			string leg = flags.First (f => (bool)script.GetType ().GetField (f).GetValue (script));
+			if (legs.LastOrDefault () != leg)
+				legs.Add (leg);
+			Run ("wait 1");
+		}
+		return legs;
+	}
+
+	[Fact]
+	public void Job14_Boar_WhenOneIsGoneTheRestChargeThePlayer_Attack2WithinReach () {
+		Hunt (2);
+		GameObject first = Animal ("BOAR(Clone)"), second = Animal ("BOAR(Clone)", 1);
+		Run ("wait 1");
+		Assert.Equal ("walk", Playing (second));
+		Run ("set BOAR(Clone)#1 BoarStage 2");
+		Run ("wait 0.1");
+		Assert.Equal ("death", Playing (first));
+		Run ("wait 2.1");
+		Assert.False (first);
+		Run ("wait 0.1");
+		Assert.Equal ("run", Playing (second));
+		Assert.False (GameOver ());
+		Run ("wait 10");
+		Assert.True (Vector3.Distance (second.transform.position, new Vector3 (60, 0, 178)) < 3.2f);
+		Assert.Equal ("attack2", Playing (second));
+		Assert.True (GameOver ());
+	}
+
+	[Fact]
+	public void Job15_Bear_Stage2ChargesAndRoars_Stage3DeadPlays2LegsDeathAndGoes () {
+		Hunt (1);
+		GameObject bear = Animal ("BEAR(Clone)");
+		Run ("set BEAR(Clone)#1 BearStage 2");
+		Run ("wait 0.1");
+		Assert.Equal ("run", Playing (bear));
+		Run ("wait 15");
+		Assert.Equal ("2LegsRoar", Playing (bear));
+		Run ("set BEAR(Clone)#1 BearStage 3");
+		Run ("set BEAR(Clone)#1 dead true");
+		Run ("wait 0.1");
+		Assert.Equal ("2LegsDeath", Playing (bear));
+		Run ("wait 2");
+		Assert.False (bear);
+	}
+
+	[Fact]
+	public void Job16_WolfAndLion_ABulletMakesItChargeThePlayer_Attack_Death () {
+		Hunt (3);
+		GameObject shot = Animal ("B_Wolf(Clone)"), other = Animal ("B_Wolf(Clone)", 1);
+		Run ("set B_Wolf(Clone)#2 BoarStage 2");
+		Run ("wait 0.1");
+		Assert.Equal ("death", Playing (other));
+		Assert.True (other.rigidbody.isKinematic);
+		Run ("wait 2.1");
+		Assert.False (other);
+		Assert.Equal ("walk", Playing (shot));
+		Vector3 at = shot.transform.position;
+		Run (System.FormattableString.Invariant ($"spawn Bullet {at.x} {at.y} {at.z + 16}"));
+		Run ("wait 0.1");
+		Assert.Equal ("run", Playing (shot));
+		Assert.False (GameOver ());
+		Run ("wait 10");
+		Assert.Equal ("attack2", Playing (shot));
+		Assert.True (GameOver ());
+	}
+
+	[Fact]
+	public void Job17_STAG_WalksThenRunsOnceAStagIsGone_StageState2Dies () {
+		Run ("load 1");
+		GameObject stag = Animal ("STAG");
+		Assert.Equal ("walk", Playing (stag));
+		Run ("set stag1 deadL3 true");
+		Run ("wait 0.1");
+		Assert.Equal ("death", Playing (Animal ("stag1")));
+		Run ("wait 5");
+		Assert.Null (GameObject.Find ("stag1"));
+		Assert.Equal ("run", Playing (stag));
+		Assert.Equal (2, Running.stageState);
+		Run ("set STAG StageState 2");
+		Run ("wait 0.1");
+		Assert.Equal ("death", Playing (stag));
+		Run ("wait 3.2");
+		Assert.False (stag);
+	}
+
+	[Fact]
+	public void STAG_RunsWhenRunningStageStateIs2 () {
+		Run ("load 1");
+		Running.stageState = 2;
+		Run ("wait 0.1");
+		Assert.Equal ("run", Playing (Animal ("STAG")));
+	}
+
+	[Fact]
+	public void Job17_Stag2_L2_WalksToT2ThenIdles_DeadL2Dies () {
+		Run ("load 1");
+		GameObject stag = Animal ("Stag2_L2");
+		Assert.Equal ("walk", Playing (stag));
+		Run ("wait 10");
+		Assert.True (Vector3.Distance (stag.transform.position, GameObject.Find ("T2").transform.position) <= 5);
+		Assert.Equal ("idle1", Playing (stag));
+		Run ("set Stag2_L2 deadL2 true");
+		Run ("wait 0.1");
+		Assert.Equal ("death", Playing (stag));
+		Run ("wait 3.4");
+		Assert.False (stag);
+	}
+
+	[Fact]
+	public void Job17_stagL4_AndStagL5_WalkTheirLoops_SwitchedByTheBoxes () {
+		Run ("load 1");
+		Assert.Equal (new [] { "B1", "B2", "B3", "B4", "B1" }, Legs ("stagL4", 62, "B1", "B2", "B3", "B4", "B5"));
+		Run ("load 1");
+		Assert.Equal (new [] { "B1", "B2", "B4", "B1" }, Legs ("stagL5", 38, "B1", "B2", "B3", "B4"));
+		Run ("set stagL5 dead true");
+		Run ("wait 2.6");
+		Assert.Null (GameObject.Find ("stagL5"));
+	}
+
+	[Fact]
+	public void Job17_stag_movement_WalksThePointsSwitchedByTheirTriggers_DeadDies () {
+		Run ("load 1");
+		Assert.Equal (new [] { "bool1", "bool3", "bool2", "bool1" }, Legs ("stag_movement", 32, "bool1", "bool2", "bool3"));
+		Run ("set stag_movement dead true");
+		Run ("wait 5.4");
+		Assert.Null (GameObject.Find ("stag_movement"));
+	}
+
+	[Fact]
+	public void Job18_Rabbit_IdlesRunsAndDies_ElephantWalksToItsTargetThenIdles () {
+		Run ("load 1");
+		GameObject rabbit = Animal ("RABBIT"), elephant = Animal ("Elephant");
+		Assert.Equal ("idle2", Playing (rabbit));
+		Assert.Equal ("walk", Playing (elephant));
+		Run ("set RABBIT RabbitState 2");
+		Run ("wait 8.5");
+		Assert.Equal ("run", Playing (rabbit));
+		Assert.True (Vector3.Distance (rabbit.GetComponent<RABBIT> ().target, rabbit.transform.position) < 43);
+		Assert.Equal ("idleLookAround", Playing (elephant));
+		Run ("set RABBIT RabbitState 3");
+		Run ("wait 0.1");
+		Assert.Equal ("death", Playing (rabbit));
+		Run ("wait 2");
+		Assert.False (rabbit);
+	}
+
+	[Fact]
+	public void Job18_MenuAnimalRunsToTarget1ThenTarget2_EnemyRuns () {
+		GameObject animal = Animal ("MenuAnimal"), enemy = Animal ("Enemy");
+		Vector3 enemyFrom = enemy.transform.position;
+		Run ("wait 10");
+		Assert.True (Vector3.Distance (animal.transform.position, new Vector3 (161, 0, 92)) < 0.5f);
+		Assert.Equal ("run", Playing (animal));
+		Run ("wait 10");
+		Assert.True (Vector3.Distance (animal.transform.position, new Vector3 (66, 0, 82)) < 95 - 30);
+		Assert.Equal ("Run", Playing (enemy));
+		Assert.True (Vector3.Distance (enemy.transform.position, enemyFrom) > 1);
+	}
+}
