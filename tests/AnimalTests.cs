@@ -14,6 +14,15 @@ public class AnimalTests : Play {
 		return animal.animation.playing;
 	}
 
+	// The death clip plays at once, and the animal is gone once its delay has passed.
+	static void Dies (GameObject animal, string set, float delay, string clip = "death") {
+		Run ("set " + set);
+		Run ("wait 0.1");
+		Assert.Equal (clip, Playing (animal));
+		Run (System.FormattableString.Invariant ($"wait {delay}"));
+		Assert.False (animal);
+	}
+
 	static bool GameOver () {
 		return Script<LevelCompeletedOrGameOver> ().GameOver;
 	}
@@ -37,11 +46,7 @@ public class AnimalTests : Play {
 		GameObject first = Animal ("BOAR(Clone)"), second = Animal ("BOAR(Clone)", 1);
 		Run ("wait 1");
 		Assert.Equal ("walk", Playing (second));
-		Run ("set BOAR(Clone)#1 BoarStage 2");
-		Run ("wait 0.1");
-		Assert.Equal ("death", Playing (first));
-		Run ("wait 2.1");
-		Assert.False (first);
+		Dies (first, "BOAR(Clone)#1 BoarStage 2", 2.1f);
 		Run ("wait 0.1");
 		Assert.Equal ("run", Playing (second));
 		Assert.False (GameOver ());
@@ -61,23 +66,16 @@ public class AnimalTests : Play {
 		Run ("wait 15");
 		Assert.Equal ("2LegsRoar", Playing (bear));
 		Run ("set BEAR(Clone)#1 BearStage 3");
-		Run ("set BEAR(Clone)#1 dead true");
-		Run ("wait 0.1");
-		Assert.Equal ("2LegsDeath", Playing (bear));
-		Run ("wait 2");
-		Assert.False (bear);
+		Dies (bear, "BEAR(Clone)#1 dead true", 2, "2LegsDeath");
 	}
 
 	[Fact]
 	public void Job16_WolfAndLion_ABulletMakesItChargeThePlayer_Attack_Death () {
 		Hunt (3);
 		GameObject shot = Animal ("B_Wolf(Clone)"), other = Animal ("B_Wolf(Clone)", 1);
-		Run ("set B_Wolf(Clone)#2 BoarStage 2");
-		Run ("wait 0.1");
-		Assert.Equal ("death", Playing (other));
-		Assert.True (other.rigidbody.isKinematic);
-		Run ("wait 2.1");
-		Assert.False (other);
+		Rigidbody body = other.rigidbody;
+		Dies (other, "B_Wolf(Clone)#2 BoarStage 2", 2.1f);
+		Assert.True (body.isKinematic);
 		Assert.Equal ("walk", Playing (shot));
 		Vector3 at = shot.transform.position;
 		Run (System.FormattableString.Invariant ($"spawn Bullet {at.x} {at.y} {at.z + 16}"));
@@ -94,18 +92,10 @@ public class AnimalTests : Play {
 		Run ("load 1");
 		GameObject stag = Animal ("STAG");
 		Assert.Equal ("walk", Playing (stag));
-		Run ("set stag1 deadL3 true");
-		Run ("wait 0.1");
-		Assert.Equal ("death", Playing (Animal ("stag1")));
-		Run ("wait 5");
-		Assert.Null (GameObject.Find ("stag1"));
+		Dies (Animal ("stag1"), "stag1 deadL3 true", 5);
 		Assert.Equal ("run", Playing (stag));
 		Assert.Equal (2, Running.stageState);
-		Run ("set STAG StageState 2");
-		Run ("wait 0.1");
-		Assert.Equal ("death", Playing (stag));
-		Run ("wait 3.2");
-		Assert.False (stag);
+		Dies (stag, "STAG StageState 2", 3.2f);
 	}
 
 	[Fact]
@@ -124,11 +114,7 @@ public class AnimalTests : Play {
 		Run ("wait 10");
 		Assert.True (Vector3.Distance (stag.transform.position, GameObject.Find ("T2").transform.position) <= 5);
 		Assert.Equal ("idle1", Playing (stag));
-		Run ("set Stag2_L2 deadL2 true");
-		Run ("wait 0.1");
-		Assert.Equal ("death", Playing (stag));
-		Run ("wait 3.4");
-		Assert.False (stag);
+		Dies (stag, "Stag2_L2 deadL2 true", 3.4f);
 	}
 
 	[Fact]
@@ -137,18 +123,14 @@ public class AnimalTests : Play {
 		Assert.Equal (new [] { "B1", "B2", "B3", "B4", "B1" }, Legs ("stagL4", 62, "B1", "B2", "B3", "B4", "B5"));
 		Run ("load 1");
 		Assert.Equal (new [] { "B1", "B2", "B4", "B1" }, Legs ("stagL5", 38, "B1", "B2", "B3", "B4"));
-		Run ("set stagL5 dead true");
-		Run ("wait 2.6");
-		Assert.Null (GameObject.Find ("stagL5"));
+		Dies (Animal ("stagL5"), "stagL5 dead true", 2.5f);
 	}
 
 	[Fact]
 	public void Job17_stag_movement_WalksThePointsSwitchedByTheirTriggers_DeadDies () {
 		Run ("load 1");
 		Assert.Equal (new [] { "bool1", "bool3", "bool2", "bool1" }, Legs ("stag_movement", 32, "bool1", "bool2", "bool3"));
-		Run ("set stag_movement dead true");
-		Run ("wait 5.4");
-		Assert.Null (GameObject.Find ("stag_movement"));
+		Dies (Animal ("stag_movement"), "stag_movement dead true", 5.3f);
 	}
 
 	[Fact]
@@ -162,11 +144,7 @@ public class AnimalTests : Play {
 		Assert.Equal ("run", Playing (rabbit));
 		Assert.True (Vector3.Distance (rabbit.GetComponent<RABBIT> ().target, rabbit.transform.position) < 43);
 		Assert.Equal ("idleLookAround", Playing (elephant));
-		Run ("set RABBIT RabbitState 3");
-		Run ("wait 0.1");
-		Assert.Equal ("death", Playing (rabbit));
-		Run ("wait 2");
-		Assert.False (rabbit);
+		Dies (rabbit, "RABBIT RabbitState 3", 2);
 	}
 
 	[Fact]

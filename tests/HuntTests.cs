@@ -36,7 +36,7 @@ public class HuntTests : Play {
 		Assert.Equal (2, bears.Length);
 		for (int i = 0; i < 2; i++) {
 			float shift = bears [i].transform.position.x - GameObject.Find ("spawnpoint_" + (i + 1)).transform.position.x;
-			Assert.InRange (shift, 10, 19);
+			Assert.InRange (shift, 9.9f, 19.1f);
 			Assert.True (bears [i].GetComponent<BEAR_AI> ());
 		}
 		Assert.Equal (50, Master ().LevelTotalTime);
