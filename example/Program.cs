@@ -13,7 +13,10 @@ using UnityEngine;
 public static class Program {
 
 	public static void Main (string[] args) {
-		Scenes.Start ("PlayerPrefs.txt", args.Length > 0 ? Scene (args [0]) : 0);
+		// Scene 0 lays out the scenes first, so that a start scene can be named; what it keeps stays.
+		Scenes.Start ("PlayerPrefs.txt", 0);
+		if (args.Length > 0)
+			Engine.Load (Scene (args [0]));
 		Engine.Frame ();
 		Console.WriteLine ("Scene " + Application.loadedLevel + " \"" + Application.loadedLevelName + "\". Commands: load <scene>, click <x> <y>, key <KeyCode>, wait <seconds>,");
 		Console.WriteLine ("screen, objects, prefs, set <object>[#n] <field> <value>, spawn <tag> <x> <y> <z>, quit. The screen is " + Screen.width + " x " + Screen.height + ".");

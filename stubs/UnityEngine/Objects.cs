@@ -178,6 +178,7 @@ namespace UnityEngine {
 
 		public void PlayOneShot (AudioClip clip, float volumeScale) {
 			played.Add (clip);
+			Debug.Log ("AudioSource of " + gameObject.name + " plays " + (clip ? clip.name : "no clip"));
 		}
 	}
 
