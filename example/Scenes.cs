@@ -51,7 +51,7 @@ public static class Scenes {
 		Make ("Stag2_L2", "Stag", 900, 0, 1300, new Stag2_L2 { T2 = Make ("T2", "Untagged", 950, 0, 1300) }, new Animation ());
 		GameObject[] p = Points (1115, 1375, 1270, 1378, 1175, 1470, 1140, 1430, 1112, 1370);
 		Make ("stagL4", "Stag", 1115, 0, 1375, new stagL4 { P1 = p [0], P2 = p [1], P3 = p [2], P4 = p [3], P5 = p [4] }, new Animation ());
-		p = Points (1180, 1520, 1190, 1445, 1270, 1485, 1250, 1530);
+		p = Points (1180, 1520, 1190, 1445, 1230, 1445, 1270, 1485);
 		Make ("stagL5", "Stag", 1180, 0, 1520, new stagL5 { P1 = p [0], P2 = p [1], P3 = p [2], P4 = p [3] }, new Animation ());
 		stag_movement walker = new stag_movement {
 			Point_1 = Make ("Point_1", "Point_1", 1000, 0, 1000, new Collider { radius = 1 }),

@@ -46,6 +46,11 @@ public class AnimalTests : Play {
 		GameObject first = Animal ("BOAR(Clone)"), second = Animal ("BOAR(Clone)", 1);
 		Run ("wait 1");
 		Assert.Equal ("walk", Playing (second));
+		Vector3 at = first.transform.position;
+		Run (System.FormattableString.Invariant ($"spawn Bullet {at.x - 12} {at.y} {at.z}"));
+		Run ("wait 0.1");
+		Assert.Equal ("run", Playing (first));
+		Assert.Equal ("walk", Playing (second));
 		Dies (first, "BOAR(Clone)#1 BoarStage 2", 2.1f);
 		Run ("wait 0.1");
 		Assert.Equal ("run", Playing (second));
@@ -122,7 +127,7 @@ public class AnimalTests : Play {
 		Run ("load 1");
 		Assert.Equal (new [] { "B1", "B2", "B3", "B4", "B1" }, Legs ("stagL4", 62, "B1", "B2", "B3", "B4", "B5"));
 		Run ("load 1");
-		Assert.Equal (new [] { "B1", "B2", "B4", "B1" }, Legs ("stagL5", 38, "B1", "B2", "B3", "B4"));
+		Assert.Equal (new [] { "B1", "B2", "B3", "B4", "B1" }, Legs ("stagL5", 38, "B1", "B2", "B3", "B4"));
 		Dies (Animal ("stagL5"), "stagL5 dead true", 2.5f);
 	}
 

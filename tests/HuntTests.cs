@@ -76,23 +76,25 @@ public class HuntTests : Play {
 
 	[Fact]
 	public void Job10_PauseMenu_ResumeArmsOneAdForTheNextPause_RestartAndMainMenu () {
+		PlayerPrefs.SetString ("SoundOn", "False");
 		Hunt (2);
 		ClickOn ("pause");
 		Assert.True (Shows ("PauseBackgroung"));
 		Assert.Equal (0f, Time.timeScale);
 		Assert.Equal (0, Logged ("Unity Ads video shown"));
-		ClickAt (Screen.width * 0.2f, Screen.height * 0.5f);
+		ClickOn ("resume");
+		Assert.Equal ("False", PlayerPrefs.GetString ("SoundOn"));
 		Assert.True (Shows ("Time Left"));
 		Assert.True (PlayerControls ());
 		ClickOn ("pause");
 		Assert.Equal (1, Logged ("Unity Ads video shown"));
 		GameMaster before = Master ();
-		ClickAt (Screen.width * 0.5f, Screen.height * 0.5f);
+		ClickOn ("restart");
 		Assert.False (before);
 		Assert.Equal (3, Application.loadedLevel);
 		Hunt (2);
 		ClickOn ("pause");
-		ClickAt (Screen.width * 0.75f, Screen.height * 0.5f);
+		ClickOn ("manu");
 		Assert.Equal (0, Application.loadedLevel);
 	}
 
@@ -103,12 +105,13 @@ public class HuntTests : Play {
 		Assert.True (Shows ("Escape_BG"));
 		Assert.False (Master ().audio.enabled);
 		Assert.Equal (0f, Time.timeScale);
-		ClickAt (Screen.width * 0.6f, Screen.height * 0.55f);
+		ClickOn ("no");
+		Assert.Equal ("True", PlayerPrefs.GetString ("SoundOn"));
 		Assert.False (Master ().isEscapeClickd);
 		Assert.True (Master ().audio.enabled);
 		Assert.Equal (1, Master ().adAds);
 		Run ("key Escape");
-		ClickAt (Screen.width * 0.3f, Screen.height * 0.55f);
+		ClickOn ("yes");
 		Assert.True (Engine.HasQuit);
 	}
 
@@ -141,6 +144,7 @@ public class HuntTests : Play {
 		Assert.Equal (1, PlayerPrefs.GetInt ("WL3"));
 		Run ("wait 1");
 		Assert.Equal (1, Logged ("Unity Ads video shown"));
+		Assert.Equal (1, Logged ("plays Levelcmplt"));
 		ClickAt (700, 510);
 		Assert.Equal ("LevelS", Application.loadedLevelName);
 	}

@@ -22,9 +22,9 @@ public class LevelSelectionTests : Play {
 		Assert.Equal (new [] { "Boar" }, Engine.Active ().Where (o => o.tag != "Untagged" && o.tag != "MainCamera").Select (o => o.name));
 		Assert.True (Shows ("boar_sapie"));
 		Assert.Equal (2, PlayerPrefs.GetInt ("Enemy"));
-		Assert.Contains (Audio ().played, c => c.name == "BoarSound");
 		float before = Vector3.Distance (camera.position, GameObject.Find ("Boar").transform.position);
 		Run ("wait 1");
+		Assert.Single (Audio ().played, c => c.name == "BoarSound");
 		Assert.True (Vector3.Distance (camera.position, GameObject.Find ("Boar").transform.position) < before - 1);
 	}
 
@@ -41,7 +41,9 @@ public class LevelSelectionTests : Play {
 		Assert.Equal (1, PlayerPrefs.GetInt ("Enemy"));
 		PlayerPrefs.SetString ("SoundOn", "False");
 		Audio ().played.Clear ();
-		Run ("wait 0.1");
+		ClickOn ("go_for_hunt");
+		ClickOn ("Back");
+		ClickOn ("next");
 		Assert.Empty (Audio ().played);
 	}
 

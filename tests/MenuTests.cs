@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -13,6 +14,7 @@ public class MenuTests : Play {
 	[Fact]
 	public void Manu_SettingsFlipAndSaveMusicAndSound_AudioFollowsMusicOn () {
 		ClickAt (10, 320);
+		Assert.Equal (new [] { "ManuBackgroung", "title", "settingBackgroung" }, Engine.Drawn.Where (d => d.kind == "texture").Select (d => d.text));
 		ClickOn ("musicOnText");
 		Run ("wait 0.1");
 		Assert.False (Script<manu> ().audio.enabled);
@@ -30,11 +32,11 @@ public class MenuTests : Play {
 		Assert.True (Shows ("BackGround"));
 		Assert.Equal (0f, Time.timeScale);
 		manu menu = Script<manu> ();
-		ClickAt (Screen.width * 0.6f, Screen.height * 0.53f);
+		ClickOn ("no");
 		Assert.False (menu);
 		Assert.False (Script<manu> ().isEscapeClickd);
 		ClickAt (10, 470);
-		ClickAt (Screen.width * 0.23f, Screen.height * 0.53f);
+		ClickOn ("yes");
 		Assert.True (Engine.HasQuit);
 	}
 
@@ -77,6 +79,8 @@ public class MenuTests : Play {
 		ClickAt (Screen.width * 0.4f, Screen.height * 0.75f);
 		ClickOn ("texSoundOn");
 		Assert.Equal ("False", Saved ("SoundOn"));
+		Assert.True (Shows ("texSoundOff"));
+		ClickOn ("texSoundOff");
 		ClickOn ("musicOnText");
 		Run ("wait 0.1");
 		Assert.False (Script<Menu> ().audio.enabled);
@@ -84,12 +88,15 @@ public class MenuTests : Play {
 		Assert.True (Shows ("MainBackGround"));
 		ClickOn ("yes");
 		Assert.True (Engine.HasQuit);
+		Assert.Equal ("True", Saved ("SoundOn"));
 	}
 
 	[Fact]
 	public void Job03_Manu1_StartWritesTheKeys_PlayLoadsScene1 () {
 		Run ("load manu1");
 		Assert.Equal ("True", PlayerPrefs.GetString ("MusicOn"));
+		Assert.Equal ("True", PlayerPrefs.GetString ("SoundOff"));
+		Run ("load manu1");
 		Assert.Equal ("True", PlayerPrefs.GetString ("SoundOff"));
 		ClickAt (500, 400);
 		Assert.Equal ("1", Application.loadedLevelName);

@@ -16,11 +16,12 @@ public class ServiceTests : Play {
 		Assert.True (Shows ("BackGround"));
 		Assert.Equal (0f, Time.timeScale);
 		gameover before = Script<gameover> ();
-		ClickAt (Screen.width * 0.7f, Screen.height * 0.65f);
+		ClickOn ("no");
 		Assert.False (before);
 		Assert.False (Script<gameover> ().IsQuit);
+		Assert.Equal (1f, Time.timeScale);
 		Run ("key Escape");
-		ClickAt (Screen.width * 0.2f, Screen.height * 0.65f);
+		ClickOn ("yes");
 		Assert.True (Engine.HasQuit);
 	}
 

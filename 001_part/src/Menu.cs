@@ -95,7 +95,9 @@ public class Menu : MonoBehaviour {
         if (isEscapeClickd)
         {
             // While the quit prompt shows, SoundOn is set to "False" on every GUI pass without
-            // saving; the branch below sets it back to "True" once the prompt closes.
+            // saving; soundSetting keeps whether it was on, for the branch below to put back once
+            // the prompt closes.
+            soundSetting |= PlayerPrefs.GetString("SoundOn") == "True";
             PlayerPrefs.SetString("SoundOn", "False");
             // A time scale of zero freezes time-driven updates behind the prompt until the scene
             // is reloaded or the prompt closes.
@@ -106,6 +108,7 @@ public class Menu : MonoBehaviour {
             // styles.
             if (GUI.Button(new Rect(Screen.width * 0.18f, Screen.height * 0.62f, Screen.width * 0.22f, Screen.height * 0.12f), yes, mySkin.customStyles[4]))
             {
+                if (soundSetting) PlayerPrefs.SetString("SoundOn", "True");
                 Application.Quit();
             }
             if (GUI.Button(new Rect(Screen.width* 0.63f, Screen.height* 0.62f, Screen.width* 0.22f, Screen.height* 0.12f), no, mySkin.customStyles[4]))
@@ -119,7 +122,8 @@ public class Menu : MonoBehaviour {
 
         if (!isEscapeClickd)
         {
-            PlayerPrefs.SetString("SoundOn", "True");
+            if (soundSetting) PlayerPrefs.SetString("SoundOn", "True");
+            soundSetting = false;
             Time.timeScale = 1;
             if (isSettingClick)
             {

@@ -79,7 +79,7 @@ public class Boar_Ai : MonoBehaviour {
 				}
 		if (distt > 3.2f) {
 						if (!dead) {
-								if (BoarStage == 1 && totalanimalL >= totalAnimalA) {
+								if (BoarStage == 1 && !isRunning && totalanimalL >= totalAnimalA) {//wanders until a bullet has passed near
 					
 					
 										animation.CrossFade ("walk", 1.0f); 

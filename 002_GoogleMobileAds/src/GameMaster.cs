@@ -18,9 +18,9 @@ public class GameMaster : MonoBehaviour {//controls the game from start to choos
 
 		public Texture pause;//used for pause menu
 		public Texture pause1;
-		Texture manu;
-		Texture resume;
-		Texture restart;
+		public Texture manu;
+		public Texture resume;
+		public Texture restart;
 		Texture close;
 
 
@@ -29,9 +29,10 @@ public class GameMaster : MonoBehaviour {//controls the game from start to choos
 		public bool isPauseClicked;//variables to check before game pause,during game pause and after game pause
 		public Texture PauseBackgroung;
 		public Texture Escape_BG;
-		Texture yes;
-		Texture no;
+		public Texture yes;
+		public Texture no;
 		public bool isEscapeClickd;
+		bool soundSetting;//whether SoundOn was on before the pause or the dialog set it off
 
 public AudioClip music;//used to reference to music audio clips
 
@@ -143,12 +144,14 @@ public AudioClip music;//used to reference to music audio clips
 		{
 			// While the dialog is open, time stays stopped and player movement input stays off on
 			// every GUI pass.
+			soundSetting |= PlayerPrefs.GetString("SoundOn") == "True";
 			PlayerPrefs.SetString("SoundOn","False");
 			Time.timeScale = 0;
 			GameObject.FindGameObjectWithTag("Player").GetComponent<FPSInputController>().enabled = false;
 			GUI.DrawTexture(new Rect(Screen.width * 0.1f,Screen.height * 0.1f,Screen.width * 0.8f,Screen.height * 0.7f),Escape_BG);
 			if(GUI.Button(new Rect(Screen.width * 0.22f,Screen.height * 0.52f,Screen.width * 0.22f,Screen.height * 0.13f),yes,LevlSkin.customStyles[0]))
 			{
+				if (soundSetting) PlayerPrefs.SetString("SoundOn","True");
 				Application.Quit();
 				GameObject.FindGameObjectWithTag("Player").GetComponent<FPSInputController>().enabled = true;
 			}
@@ -172,6 +175,7 @@ public AudioClip music;//used to reference to music audio clips
 			if(!isPauseClicked)
 		{	
 				gameObject.GetComponent<AudioSource>().enabled = true;
+				if (soundSetting) PlayerPrefs.SetString("SoundOn","True");
 			Debug.Log(isPauseClicked);
 				Debug.Log("game  not paused");
 					// The pause button is hidden once the level is completed or over.
@@ -180,6 +184,7 @@ public AudioClip music;//used to reference to music audio clips
 						if(GUI.Button(new Rect(Screen.width * 0.89f,Screen.height * 0.09f,Screen.width * 0.10f,Screen.height * 0.14f),pause,LevlSkin.customStyles[0]))
 						{
 							GameObject.FindGameObjectWithTag("Player").GetComponent<FPSInputController>().enabled = false;
+							soundSetting |= PlayerPrefs.GetString("SoundOn") == "True";
 							PlayerPrefs.SetString("SoundOn","False");
 							Time.timeScale = 1;
 							
@@ -227,7 +232,7 @@ public AudioClip music;//used to reference to music audio clips
 					// loads.
 					Time.timeScale = 1;
 					GameObject.FindGameObjectWithTag("Player").GetComponent<FPSInputController>().enabled = true;
-					PlayerPrefs.SetString("SoundOn","True");
+					if (soundSetting) PlayerPrefs.SetString("SoundOn","True");
 					// Restart reloads the current scene from scratch, respawning all animals.
 					Application.LoadLevel(Application.loadedLevel);
 				}
@@ -237,7 +242,7 @@ public AudioClip music;//used to reference to music audio clips
 				{
 					gameObject.GetComponent<AudioSource>().enabled = true;
 					GameObject.FindGameObjectWithTag("Player").GetComponent<FPSInputController>().enabled = true;
-					PlayerPrefs.SetString("SoundOn","True");
+					if (soundSetting) PlayerPrefs.SetString("SoundOn","True");
 					isPauseClicked = false;
 					Time.timeScale = 1;
 					adAds = 1;
@@ -247,7 +252,7 @@ public AudioClip music;//used to reference to music audio clips
 				{
 					
 					GameObject.FindGameObjectWithTag("Player").GetComponent<FPSInputController>().enabled = true;
-					PlayerPrefs.SetString("SoundOn","True");
+					if (soundSetting) PlayerPrefs.SetString("SoundOn","True");
 					Time.timeScale = 1;
 					// Scene 0 is loaded as the main menu.
 					Application.LoadLevel(0);

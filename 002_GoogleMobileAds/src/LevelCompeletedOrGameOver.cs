@@ -73,6 +73,7 @@ public class LevelCompeletedOrGameOver : MonoBehaviour {
 	public bool challenge;
 	
 	public AudioClip Levelcmplt;
+	bool LevelcmpltPlayed;
 	public float tempTime;
 	
 	// Use this for initialization
@@ -284,7 +285,11 @@ public class LevelCompeletedOrGameOver : MonoBehaviour {
 			
 			if (! gameObject.GetComponent<GameMaster>().isPauseClicked) {
 				
-				audio.PlayOneShot(Levelcmplt,1);
+				// The completion sound plays once, the first time the screen shows.
+				if (!LevelcmpltPlayed) {
+					LevelcmpltPlayed = true;
+					audio.PlayOneShot(Levelcmplt,1);
+				}
 				
 				if ( Application.loadedLevel == 8 ) {
 					GUI.DrawTexture(lastLevelR , lastLevel);	

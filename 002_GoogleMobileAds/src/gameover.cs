@@ -6,8 +6,8 @@ using UnityEngine;
 public class gameover : MonoBehaviour {
 	public Texture MainBackGround;
 	public Texture BackGround;
-	Texture no;
-	Texture yes ;
+	public Texture no;
+	public Texture yes ;
 	public bool isButtonClicked = false;
 	public GUISkin LevlSkin; 
 	public bool IsQuit = false;
@@ -40,7 +40,9 @@ public class gameover : MonoBehaviour {
 				Application.Quit();
 			}	
 			if(GUI.Button(new Rect(Screen.width * 0.63f, Screen.height*0.62f, Screen.width*0.22f, Screen.height*0.12f),no,LevlSkin.customStyles[0])){
-				// The "no" answer reloads the current scene.
+				// The "no" answer reloads the current scene, with time running again, since
+				// timeScale carries across scene loads.
+				Time.timeScale = 1;
 				Application.LoadLevel(Application.loadedLevel);
 			}			
 

@@ -76,11 +76,11 @@ public class level_Selection : MonoBehaviour
 		if (PlayerPrefs.GetString ("MusicOn") == "True") {
 			
 			audio.PlayOneShot(music,1);
-			PlayerPrefs.SetString("MusicOn","False");
+			PlayerPrefs.SetString("MusicOn","True");
 		}
 
 		if (PlayerPrefs.GetString ("MusicOn") == "False") {
-			PlayerPrefs.SetString ("MusicOn", "True");
+			PlayerPrefs.SetString ("MusicOn", "False");
 		}
 
 
@@ -206,7 +206,7 @@ void OnGUI()
 			if (animalNum==1)
 			{
 					
-					if (PlayerPrefs.GetString("SoundOn")=="True")
+					if (PlayerPrefs.GetString("SoundOn")=="True" && ab != animalNum)
 					{
 					  audio.PlayOneShot(BearSound,0.5f);
 					}
@@ -221,7 +221,7 @@ void OnGUI()
 		
 			if (animalNum==2)
 			{	
-					if (PlayerPrefs.GetString("SoundOn")=="True")
+					if (PlayerPrefs.GetString("SoundOn")=="True" && ab != animalNum)
 					{
 						audio.PlayOneShot(BoarSound,0.5f);
 					}
@@ -236,7 +236,7 @@ void OnGUI()
 
 			if (animalNum==3)
 			{
-					if (PlayerPrefs.GetString("SoundOn")=="True")
+					if (PlayerPrefs.GetString("SoundOn")=="True" && ab != animalNum)
 				    {
 				    	
 						audio.PlayOneShot(WolfSound,0.5f);
@@ -251,7 +251,7 @@ void OnGUI()
 
 			if (animalNum==4)
 			{
-					if (PlayerPrefs.GetString("SoundOn")=="True")
+					if (PlayerPrefs.GetString("SoundOn")=="True" && ab != animalNum)
 					{
 						
 						audio.PlayOneShot(WolfSound,0.5f);
@@ -263,13 +263,15 @@ void OnGUI()
 					lion.SetActive (true);
 					PlayerPrefs.SetInt("Enemy",4);
 			}
+			// ab is the animal whose sound has played, so each choice plays its sound once.
+			ab = animalNum;
 			
 		}
 		
 		if (slect_Level==true && isEscapeClickd==false)
 		{
 			 	
-			PlayerPrefs.SetString("SoundOn","True");
+			if (PlayerPrefs.GetString("SoundOn")!="False") PlayerPrefs.SetString("SoundOn","True");
 			Time.timeScale=1;
 			
 			if (PlayerPrefs.GetInt("Enemy")==1)
@@ -614,6 +616,8 @@ void OnGUI()
 
 	IEnumerator ShowINterstitialAndLoadLevel(int level)
 	{		
+		// A level is loading already: a second click starts no second ad or load.
+		if (IsLoading) yield break;
 		IsLoading = true;
 		yield return new WaitForSeconds (3);		
 		AdsManager.Instance.ShowInterstitial ();

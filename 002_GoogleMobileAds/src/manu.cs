@@ -20,8 +20,8 @@ public class manu : MonoBehaviour {
 	
 	public Texture MainBackGround;
 	public Texture BackGround;
-	Texture no;
-	Texture yes ;	
+	public Texture no;
+	public Texture yes ;	
 	
 	public Texture title;
 	public Texture settingBackgroung;
@@ -168,6 +168,12 @@ public class manu : MonoBehaviour {
 		{
 			Time.timeScale = 1;
 			
+			// The full-screen background goes first, then the title, so the settings panel and the
+			// buttons are drawn over them.
+			GUI.DrawTexture(new Rect(Screen.width * 0f,Screen.height*0f, Screen.width *1f ,Screen.height*1f),ManuBackgroung);
+			
+			GUI.DrawTexture(new Rect(Screen.width * 0.35f,Screen.height*0f, Screen.width *0.6f ,Screen.height*0.6f),title);
+			
 			if(isSettingClick == true)
 			{
 			GUI.DrawTexture(new Rect(Screen.width * 0.35f,Screen.height*0.33f, Screen.width *0.5f ,Screen.height*0.55f),settingBackgroung);
@@ -232,9 +238,6 @@ public class manu : MonoBehaviour {
 			
 			
 			
-			GUI.DrawTexture(new Rect(Screen.width * 0.35f,Screen.height*0f, Screen.width *0.6f ,Screen.height*0.6f),title);
-			
-			GUI.DrawTexture(new Rect(Screen.width * 0f,Screen.height*0f, Screen.width *1f ,Screen.height*1f),ManuBackgroung);
 			// Menu buttons have no label, so the style and background art supply their look. From
 			// the top: play at 0.23, settings at 0.391, quit at 0.581 of screen height.
 			if(GUI.Button(new Rect(Screen.width * 0f,Screen.height*0.23f, Screen.width *0.25f ,Screen.height*0.1f),"",mySkin.customStyles[0]))

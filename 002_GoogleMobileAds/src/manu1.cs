@@ -63,7 +63,7 @@ public class manu1 : MonoBehaviour
         }
 
 
-        if (PlayerPrefs.GetString("SoundOff") == "True")
+        if (PlayerPrefs.GetString("SoundOff") == "False")
         {
             PlayerPrefs.SetString("SoundOff", "False");
             PlayerPrefs.Save();

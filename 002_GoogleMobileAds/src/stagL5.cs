@@ -85,8 +85,9 @@ public class stagL5 : MonoBehaviour {
 		}
 		
 		
+		// x 1210 to 1250 and z 1430 to 1465 start the leg toward P4.
 		if(transform.position.x >1210){
-			if(transform.position.x <1150){
+			if(transform.position.x <1250){
 				if(transform.position.z > 1430){
 					if(transform.position.z <1465){
 						B1 = false;
