@@ -73,6 +73,7 @@ public class level_Selection : MonoBehaviour
 	void Start () 
 	{
 
+		// The music plays once on entry while it is on; each branch keeps the value it found.
 		if (PlayerPrefs.GetString ("MusicOn") == "True") {
 			
 			audio.PlayOneShot(music,1);
