@@ -30,10 +30,6 @@ public class Animal_Manu_ai : MonoBehaviour {
 				target2 = new Vector3 (66, this.transform.position.y, 82);
 				target3 = new Vector3 (123, this.transform.position.y, 139);
 		totaltime = totaltime - Time.deltaTime;
-		//calculate distances
-				float dis = Vector3.Distance (this.transform.position, new Vector3 (target1.x, this.transform.position.y, target1.z));
-				float dis1 = Vector3.Distance (this.transform.position, new Vector3 (target2.x, this.transform.position.y, target2.z));
-				float dis2 = Vector3.Distance (this.transform.position, new Vector3 (target3.x, this.transform.position.y, target3.z));
  
 		// From 40 down to 26 seconds left it heads for target1, from 26 down to 12 for target2. A
 		// frame landing exactly on 26 or 40 moves it nowhere.

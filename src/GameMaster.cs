@@ -90,19 +90,19 @@ public AudioClip music;//used to reference to music audio clips
 
 				// Bears are shifted 10 to 19 units along x from their point.
 				temppVec = new Vector3(SpawnPoints[i].transform.position.x + Random.Range(10, 20), SpawnPoints[i].transform.position.y, SpawnPoints[i].transform.position.z);
-				GameObject instance = (GameObject)Instantiate (Bear, temppVec, SpawnPoints [i].transform.rotation);
+				Instantiate (Bear, temppVec, SpawnPoints [i].transform.rotation);
 						}
 				} else if (PlayerPrefs.GetInt ("Enemy") == 2) {
 						for (int i=0; i<totalanimals; i++) {
-								GameObject instance = (GameObject)Instantiate (Boar, SpawnPoints [i].transform.position, SpawnPoints [i].transform.rotation);
+								Instantiate (Boar, SpawnPoints [i].transform.position, SpawnPoints [i].transform.rotation);
 						}
 				} else if (PlayerPrefs.GetInt ("Enemy") == 3) {
 						for (int i=0; i<totalanimals; i++) {
-								GameObject instance = (GameObject)Instantiate (wolf, SpawnPoints [i].transform.position, SpawnPoints [i].transform.rotation);
+								Instantiate (wolf, SpawnPoints [i].transform.position, SpawnPoints [i].transform.rotation);
 						}
 				} else if (PlayerPrefs.GetInt ("Enemy") == 4) {
 						for (int i=0; i<totalanimals; i++) {
-								GameObject instance = (GameObject)Instantiate (lion, SpawnPoints [i].transform.position, SpawnPoints [i].transform.rotation);
+								Instantiate (lion, SpawnPoints [i].transform.position, SpawnPoints [i].transform.rotation);
 						}
 				}
 		}

@@ -170,8 +170,8 @@ public class Menu : MonoBehaviour {
             else
             {
 
-                GUI.DrawTexture(new Rect(Screen.width * 0.27f, (int)Screen.height * 0, Screen.width * 0.5f, Screen.height * 0.67f), title);
-                GUI.DrawTexture(new Rect((int)Screen.width * 0, Screen.height * 0.7f, Screen.width * 1.0f, Screen.height * 0.3f), ManuBackgroung);
+                GUI.DrawTexture(new Rect(Screen.width * 0.27f, Screen.height * 0, Screen.width * 0.5f, Screen.height * 0.67f), title);
+                GUI.DrawTexture(new Rect(Screen.width * 0, Screen.height * 0.7f, Screen.width * 1.0f, Screen.height * 0.3f), ManuBackgroung);
                 // The three bottom buttons are each 30% of screen width, starting at x = 0, 0.331
                 // and 0.661, so they leave gaps of about 0.1% of the width.
                 if (GUI.Button(new Rect(Screen.width * 0.661f, Screen.height * 0.71f, Screen.width * 0.3f, Screen.height * 0.2f), string.Empty, mySkin.customStyles[3]))
@@ -181,7 +181,7 @@ public class Menu : MonoBehaviour {
                 }
                 // GUI.Button runs first, so the button is still drawn in the Windows editor, but a
                 // click there opens nothing.
-                if(GUI.Button(new Rect((int)Screen.width * 0, Screen.height * 0.71f, Screen.width * 0.3f, Screen.height * 0.2f), string.Empty, mySkin.customStyles[2])
+                if(GUI.Button(new Rect(Screen.width * 0, Screen.height * 0.71f, Screen.width * 0.3f, Screen.height * 0.2f), string.Empty, mySkin.customStyles[2])
  && Application.platform != RuntimePlatform.WindowsEditor
 )
                 {

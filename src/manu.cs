@@ -106,7 +106,6 @@ public class manu : MonoBehaviour {
 			Quaternion TargetRotation = Quaternion.LookRotation((target2.transform.position-transform.position).normalized);
 			transform.rotation = Quaternion.Lerp(transform.rotation, TargetRotation, Time.deltaTime*turnSpeed);
 		
-			float distance = Vector3.Distance(target2.transform.position ,transform.position );
 		
 		
 		
