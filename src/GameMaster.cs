@@ -48,7 +48,7 @@ public AudioClip music;//used to reference to music audio clips
 		// Points are found by name, spawnpoint_1 to spawnpoint_9. A missing one is null, and
 		// spawning at that index then throws.
 		SpawnPoints = new GameObject[9];//initializes spawnpoints for animals and player
-		for (int i = 0; i< 9; i++) {
+		for (int i = 0; i< SpawnPoints.Length; i++) {
 			SpawnPoints[i] = GameObject.Find("spawnpoint_"+(i+1));
 		}
 		//used to find the prefabs from the project, to run it on the game

@@ -173,7 +173,7 @@ public class LevelCompeletedOrGameOver : MonoBehaviour {
 	void OnGUI () {
 		float referenceRatio = Screen.width / native_width;
 		float referenceRatioY = Screen.height / native_height;
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(referenceRatio, referenceRatioY, 1));
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(referenceRatio, referenceRatioY, 1));
 		
 		// get remaining time and score 
 		if (!GameOver && !Complt && !gameObject.GetComponent<GameMaster>().isPauseClicked && !gameObject.GetComponent<GameMaster>().isEscapeClickd ) {	

@@ -90,7 +90,7 @@ public class manu1 : MonoBehaviour
 
         // This must be set before any draw call below, or the design-unit Rects are drawn
         // unscaled.
-        GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(kix, kiy, 1));
+        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(kix, kiy, 1));
 
 
 
