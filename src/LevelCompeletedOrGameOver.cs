@@ -319,10 +319,10 @@ public class LevelCompeletedOrGameOver : MonoBehaviour {
 		
 	}
 	
-	IEnumerator Loading(string HOrU){
+	IEnumerator Loading(string adNetwork){
 		Debug.Log("call");
 		yield return new WaitForSeconds(1f);
-		if (HOrU.Equals("U")){
+		if (adNetwork.Equals("U")){
 			AdsManager.Instance.ShowUnityadd();}
 		else{
 			AdsManager.Instance.ShowHeyzapp();

@@ -19,7 +19,7 @@ public class animal : MonoBehaviour {
     public int totalAnimalA;
     public int totalanimalL;
     public GameObject[] animals;
-    private GameObject building;
+    private GameObject player;
     public AudioClip deathSound;
 
 	// Use this for initialization
@@ -62,8 +62,8 @@ public class animal : MonoBehaviour {
             Ttime = 20.0f;
         }  
 
-        building = GameObject.FindGameObjectWithTag("Player");
-        dist = Vector3.Distance(transform.position, building.transform.position);
+        player = GameObject.FindGameObjectWithTag("Player");
+        dist = Vector3.Distance(transform.position, player.transform.position);
 
         // Within 1.5 units of the Player the game ends, even if nothing handles GameOver1.
         if (dist < 1.5)
@@ -116,8 +116,8 @@ public class animal : MonoBehaviour {
         if (isRun)
         {
             animation.CrossFade("run", 1.3f);
-            transform.LookAt(building.transform.position);
-            transform.position = Vector3.MoveTowards(transform.position, building.transform.position, Time.deltaTime * MoveSpeed);
+            transform.LookAt(player.transform.position);
+            transform.position = Vector3.MoveTowards(transform.position, player.transform.position, Time.deltaTime * MoveSpeed);
         }
         if (isAttack)
         {

@@ -38,7 +38,7 @@ public class manu1 : MonoBehaviour
 
 
     private float native_width = 800;
-    private float native_hieght = 1280;
+    private float native_height = 1280;
     public manu1()
     {
     }
@@ -83,14 +83,14 @@ public class manu1 : MonoBehaviour
 
     void OnGUI()
     {
-        // Scale from design size to the screen. For example, a 1600 by 2560 screen gives kix = 2
-        // and kiy = 2, so every Rect is drawn twice as large.
-        float kix = Screen.width / native_width;
-        float kiy = Screen.height / native_hieght;
+        // Scale from design size to the screen. For example, a 1600 by 2560 screen gives
+        // scaleX = 2 and scaleY = 2, so every Rect is drawn twice as large.
+        float scaleX = Screen.width / native_width;
+        float scaleY = Screen.height / native_height;
 
         // This must be set before any draw call below, or the design-unit Rects are drawn
         // unscaled.
-        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(kix, kiy, 1));
+        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(scaleX, scaleY, 1));
 
 
 
